@@ -14,7 +14,7 @@ namespace GardaVia
     {
         #region Class Members
 
-        private static readonly string ebayString = "http://ebayodata.cloudapp.net";
+        private static readonly string ebayString = System.Configuration.ConfigurationManager.AppSettings["EbayService"];
         private static readonly string ViewFolder = "~/Views/";
         private static readonly string DefaultView = "ProductList_ListView.ascx";
 

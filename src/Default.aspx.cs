@@ -12,7 +12,7 @@ namespace GardaVia
     public partial class Default : System.Web.UI.Page
     {
         #region Class Members
-        private static readonly string ebayString = "http://ebayodata.cloudapp.net";
+        private static readonly string ebayString = System.Configuration.ConfigurationManager.AppSettings["EbayService"];
         private static readonly int maximumCategories = 14;
         private static readonly int maximumPages = 3;
         private static DataServiceContext context;
@@ -29,6 +29,7 @@ namespace GardaVia
                 string autosUrl = String.Concat("Deals?$top=", 3);
                   List <Deal >dealsItems =ebayContext.Execute<Deal>(new Uri(autosUrl, UriKind.Relative)).ToList();
                 TempListView.DataSource = dealsItems;
+                TempListView.DataBind();
                 #endregion
             }
         }
