@@ -66,3 +66,9 @@ def test_buy_adds_to_the_totals_shown_on_every_page():
     page = postback(session, page, __EVENTTARGET=MANAGER, __EVENTARGUMENT="Buy,15.75")
     for shown in (page, requests.get(SITE + "Default.aspx")):
         assert re.search(r'ItemsTotalLabel">(.*?)<.*PriceTotalLabel">(.*?)<', shown.text, re.S).groups() == ("2", "75.75")
+
+
+def test_search_lists_matching_items_only():
+    page = requests.get(SITE + "ProductView.aspx?Search=LaMp").text
+    assert re.findall(r"<p>(.*?) [\d.]+</p>", page) == ["Victorian Oil Lamp", "Art Deco LAMP Print"]
+    assert "<p>" not in requests.get(SITE + "ProductView.aspx?Search=nothing").text

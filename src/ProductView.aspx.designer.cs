@@ -1,0 +1,7 @@
+namespace GardaVia
+{
+    public partial class ProductView
+    {
+        protected global::System.Web.UI.WebControls.Repeater ResultsRepeater;
+    }
+}
