@@ -12,7 +12,8 @@ def site():
             if requests.get(SITE + "Default.aspx").ok:
                 break
         except requests.ConnectionError:
-            time.sleep(1)
+            pass
+        time.sleep(1)
     yield
     os.killpg(server.pid, signal.SIGTERM)
 
