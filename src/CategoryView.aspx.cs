@@ -63,7 +63,7 @@ namespace GardaVia
         }
         protected void SearchButton_Click(object sender, EventArgs e)
         {
-            Response.Redirect("ProductView.aspx?Search=" + SearchBox.Text);
+            Response.Redirect("ProductView.aspx?Search=" + Server.UrlEncode(SearchBox.Text));
         }
 
         protected void RadAjaxManager1_AjaxRequest(object sender, AjaxRequestEventArgs e)
@@ -105,8 +105,8 @@ namespace GardaVia
             priceTotal += productPrice;
             PriceTotalLabel.Text = priceTotal.ToString();
 
-            HttpContext.Current.Cache["PriceTotal"] = priceTotal;
-            HttpContext.Current.Cache["ItemsTotal"] = itemAmount;
+            HttpContext.Current.Session["PriceTotal"] = priceTotal;
+            HttpContext.Current.Session["ItemsTotal"] = itemAmount;
 
         }
         private void LoadView()

@@ -16,7 +16,7 @@ namespace GardaVia
         private static readonly int maximumCategories = 14;
         private static readonly int maximumPages = 3;
         private static DataServiceContext context;
-        private static GardaVia.EbayService.EBayData ebayContext;
+        private GardaVia.EbayService.EBayData ebayContext;
 
         #endregion
 
@@ -36,7 +36,7 @@ namespace GardaVia
 
         protected void SearchButtonClick(object sender, System.EventArgs e)
         {
-            Response.Redirect("ProductView.aspx?Search=" + SearchBox.Text);
+            Response.Redirect("ProductView.aspx?Search=" + Server.UrlEncode(SearchBox.Text));
         }
 
         protected void Category_Click(object sender, System.EventArgs e)

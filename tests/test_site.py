@@ -59,13 +59,13 @@ def test_quick_category_menu_keeps_the_view_in_use():
     assert "<table" in other.text and items_of(other) == ["Harbour Watercolour", "Art Deco LAMP Print"]
 
 
-def test_buy_adds_to_the_totals_shown_on_every_page():
+def test_buy_adds_to_this_users_totals_shown_on_every_page():
     session = requests.Session()
     page = session.get(SITE + "CategoryView.aspx?Category=550")
     page = postback(session, page, __EVENTTARGET=MANAGER, __EVENTARGUMENT="Buy,60")
     page = postback(session, page, __EVENTTARGET=MANAGER, __EVENTARGUMENT="Buy,15.75")
-    for shown in (page, requests.get(SITE + "Default.aspx")):
-        assert re.search(r'ItemsTotalLabel">(.*?)<.*PriceTotalLabel">(.*?)<', shown.text, re.S).groups() == ("2", "75.75")
+    for shown, totals in ((page, ("2", "75.75")), (session.get(SITE + "Default.aspx"), ("2", "75.75")), (requests.get(SITE + "Default.aspx"), ("0", "0"))):
+        assert re.search(r'ItemsTotalLabel">(.*?)<.*PriceTotalLabel">(.*?)<', shown.text, re.S).groups() == totals
 
 
 def test_search_lists_matching_items_only():

@@ -8,8 +8,8 @@ namespace GardaVia.MasterPages
         {
             if (!IsPostBack)
             {
-                ItemsTotalLabel.Text = (Cache["ItemsTotal"] ?? 0).ToString();
-                PriceTotalLabel.Text = (Cache["PriceTotal"] ?? 0).ToString();
+                ItemsTotalLabel.Text = (Session["ItemsTotal"] ?? 0).ToString();
+                PriceTotalLabel.Text = (Session["PriceTotal"] ?? 0).ToString();
             }
         }
     }
