@@ -26,8 +26,8 @@ namespace GardaVia
             {
                 #region Deals
                 ebayContext = new GardaVia.EbayService.EBayData(new Uri(ebayString));
-                string autosUrl = String.Concat("Deals?$top=", 3);
-                  List <Deal >dealsItems =ebayContext.Execute<Deal>(new Uri(autosUrl, UriKind.Relative)).ToList();
+                string dealsUrl = String.Concat("Deals?$top=", 3);
+                  List <Deal >dealsItems =ebayContext.Execute<Deal>(new Uri(dealsUrl, UriKind.Relative)).ToList();
                 TempListView.DataSource = dealsItems;
                 TempListView.DataBind();
                 #endregion
