@@ -40,8 +40,8 @@ namespace GardaVia
         protected void Page_Load(object sender, EventArgs e)
         {
             TwoColumn currentMasterPage= (TwoColumn)Master;
-            Control itemsTotal=(Control)currentMasterPage.FindControl("ItemsTotalLabel");
-            Control priceTotal=(Control)currentMasterPage.FindControl("PriceTotalLabel");
+            Control itemsTotal=currentMasterPage.FindControl("ItemsTotalLabel");
+            Control priceTotal=currentMasterPage.FindControl("PriceTotalLabel");
             RadAjaxManager1.AjaxSettings.AddAjaxSetting(DisplayPlaceHolder, itemsTotal, null);
             RadAjaxManager1.AjaxSettings.AddAjaxSetting(DisplayPlaceHolder, priceTotal, null);
             LoadView();
@@ -92,8 +92,7 @@ namespace GardaVia
         private void BuyProduct(double productPrice)
         {
 
-            CategoryView1 currentPage=(CategoryView1)this.Page;
-            TwoColumn currentMasterPage =  (TwoColumn)currentPage.Master;
+            TwoColumn currentMasterPage =  (TwoColumn)Master;
             Label PriceTotalLabel = (Label)currentMasterPage.FindControl("PriceTotalLabel");
             Label ItemsTotalLabel = (Label)currentMasterPage.FindControl("ItemsTotalLabel");
 
